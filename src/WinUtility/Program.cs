@@ -73,28 +73,7 @@ namespace WinUtility
             Log("Smart Assistant version " + myFileVersionInfo.FileVersion + " is about to start...");
 
             GlobalVar.BuildColorArr();
-            Log("Before checking registry");
-            // The read path assumes List1 to List5 all exist under this key; if only the app key
-            // exists, RetriveListsFromRegistry fails on a missing list.
-            if(registryKeyApp.OpenSubKey("SmartAssistant", true) == null)
-            {
-                // The lists must be in GlobalVar.list before the registry is written from them;
-                // registryKeyApp must point at the app key first, because CreateRegistryForList
-                // uses it as the parent.
-                GlobalVar.getSettings();
-                registryKeyApp = registryKeyApp.CreateSubKey("SmartAssistant");
-                Log("Create application registry OK");
-                CreateRegistryForLists(GlobalVar.list);
-                Log("Create registry subkeys OK");
-            }
-            else
-            {
-                // Reads through REG_KEY_APP and not registryKeyApp, so the order against the
-                // reassignment below does not matter here.
-                int numberOfFUIs = RetriveListsFromRegistry();
-                registryKeyApp = registryKeyApp.OpenSubKey("SmartAssistant", true);
-                Log("Number of FUIs: " + numberOfFUIs);
-            }
+            LoadLists();
 
             Form mainForm = new frmMain(int.Parse(args[0]));
             m_mainForm = mainForm;
@@ -119,6 +98,38 @@ namespace WinUtility
             Log("Register ALL global hotkeyS OK");
 
             Application.Run(mainForm);
+        }
+
+        /// <summary>
+        /// Main's start-up of the lists: the settings from the config, then the registry seeded from
+        /// them on a first start or read back on a later one. registryKeyApp ends on the app key.
+        /// </summary>
+        public static void LoadLists()
+        {
+            // Runs on every start so sleepTime and mainMouseButton hold their configured values;
+            // on a later start RetriveListsFromRegistry then replaces the lists with the stored ones.
+            GlobalVar.getSettings();
+            Log("Before checking registry");
+            // The read path assumes List1 to List5 all exist under this key; if only the app key
+            // exists, RetriveListsFromRegistry fails on a missing list.
+            if(registryKeyApp.OpenSubKey("SmartAssistant", true) == null)
+            {
+                // The lists must be in GlobalVar.list before the registry is written from them;
+                // registryKeyApp must point at the app key first, because CreateRegistryForList
+                // uses it as the parent.
+                registryKeyApp = registryKeyApp.CreateSubKey("SmartAssistant");
+                Log("Create application registry OK");
+                CreateRegistryForLists(GlobalVar.list);
+                Log("Create registry subkeys OK");
+            }
+            else
+            {
+                // Reads through REG_KEY_APP and not registryKeyApp, so the order against the
+                // reassignment below does not matter here.
+                int numberOfFUIs = RetriveListsFromRegistry();
+                registryKeyApp = registryKeyApp.OpenSubKey("SmartAssistant", true);
+                Log("Number of FUIs: " + numberOfFUIs);
+            }
         }
 
         /// <summary>
