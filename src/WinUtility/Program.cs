@@ -177,8 +177,9 @@ namespace WinUtility
                 for (int j = 1; j < GlobalVar.list[i].Length; j++)
                 {
                     // A trailing "\r" would end up in the last field and break the "N" test and
-                    // the key parse.
-                    GlobalVar.list[i][j] = GlobalVar.list[i][j].Trim().Replace("\r", "");
+                    // the key parse. Fields appended by an earlier run are cut, so that a run
+                    // again after a Save leaves each entry its five stored fields and one id.
+                    GlobalVar.list[i][j] = string.Join(";", GlobalVar.list[i][j].Trim().Replace("\r", "").Split(';'), 0, GlobalVar.MAX_FUI_ATTRIBUTE);
 
                     string FUIstrProperties = GlobalVar.list[i][j];
                     String[] FUIarr = FUIstrProperties.Split(';');
