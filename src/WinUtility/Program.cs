@@ -178,7 +178,7 @@ namespace WinUtility
                 {
                     // A trailing "\r" would end up in the last field and break the "N" test and
                     // the key parse. Fields appended by an earlier run are cut, so that a run
-                    // again after a Save leaves each entry its five stored fields and one id.
+                    // again after a Save appends the two fields below to the five stored ones.
                     GlobalVar.list[i][j] = string.Join(";", GlobalVar.list[i][j].Trim().Replace("\r", "").Split(';'), 0, GlobalVar.MAX_FUI_ATTRIBUTE);
 
                     string FUIstrProperties = GlobalVar.list[i][j];
