@@ -109,7 +109,7 @@ namespace WinUtility
                 for (int j = 1; j < GlobalVar.list[i].Length; j++)
                 {
                     String[] FUIarr = GlobalVar.list[i][j].Split(';');
-                    if (FUIarr.Length > GlobalVar.COL_INDEX_GLB_HOTKEY_ID && FUIarr[GlobalVar.COL_INDEX_GLB_HOTKEY_ID] == p_hotkeyId)
+                    if (FUIarr[GlobalVar.COL_INDEX_GLB_HOTKEY_ID] == p_hotkeyId)
                     {
                         PerformFUI(FUIarr);
                         return;
