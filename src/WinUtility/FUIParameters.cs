@@ -66,14 +66,14 @@ namespace WinUtility
 
         private void FUIParameters_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToByte(e.KeyChar) == Keys.Escape.GetHashCode())
+            if (Convert.ToInt32(e.KeyChar) == Keys.Escape.GetHashCode())
             {
                 m_OK = false;
                 Close();
             }
 
             // Return only collects the values and leaves the dialog open; m_OK is left unchanged.
-            if (Convert.ToByte(e.KeyChar) == Keys.Return.GetHashCode())
+            if (Convert.ToInt32(e.KeyChar) == Keys.Return.GetHashCode())
             {
                 AssignParameters();
             }

@@ -79,6 +79,11 @@ namespace WinUtility.Tests
         {
             frmMain mainForm = StartShown(3, "P;Greet;Hello {0} and {1};Copy to clipboard;N;;");
             Clipboard.SetText("Ann");
+            using (var typing = new FUIParameters(1))
+            {
+                TestProgram.Call(typing, "FUIParameters_KeyPress", typing, new KeyPressEventArgs('\u044F'));
+                Assert.True(typing.m_OK);
+            }
 
             Form[] asked = TestProgram.AnswerDialogs(parameters =>
             {
