@@ -96,8 +96,10 @@ namespace WinUtility
                     dRow.Cells[3].Value = rowString[3];
                     // "N" is the stored marker for no global hotkey, as written by cmdSave_Click.
                     dRow.Cells[4].Value = rowString[4].Equals("N") ? string.Empty : rowString[4];
-                    dRow.Cells[5].Value = (rowString[5] == null) ? "" : rowString[5];
-                    dRow.Cells[6].Value = (rowString[6] == null) ? "" : rowString[6];
+                    // A saved entry holds five fields until RegisterAllGlobalHotkeys appends the
+                    // registration status and id.
+                    dRow.Cells[5].Value = (rowString.Length <= 5) ? "" : rowString[5];
+                    dRow.Cells[6].Value = (rowString.Length <= 6) ? "" : rowString[6];
 
                     p_ListView.Rows.Add(dRow);
                 }
@@ -171,6 +173,11 @@ namespace WinUtility
 
         private void cmdCancel_Click(object sender, EventArgs e)
         {
+            // Hotkeys registered or dropped in CellLeave are put back as the unchanged list has
+            // them, as cmdSave_Click does for the saved one.
+            Program.UnregisterAllGlobalHotkey(Program.m_mainForm);
+            GlobalVar.hotkeyIds = 0;
+            Program.RegisterAllGlobalHotkeys(Program.m_mainForm);
             // close
             Close();
         }
@@ -368,9 +375,8 @@ namespace WinUtility
                 {
                     p_ComboBox.Visible = true;
                     // Setting index 0 raises SelectedIndexChanged only when the index actually
-                    // changes. Index 0 does nothing in the value box and is skipped by the local
-                    // hotkey box, but the global hotkey handler writes its empty text into column
-                    // 4. The reset also lets the same item be chosen again later.
+                    // changes. Index 0 does nothing in the value box and is skipped by both hotkey
+                    // boxes. The reset also lets the same item be chosen again later.
                     p_ComboBox.SelectedIndex = 0;
                     p_ComboBox.Left = lb;
                     p_ComboBox.Top = lb0;                    
@@ -381,7 +387,12 @@ namespace WinUtility
         private void cboGlbHotkeys_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The cell is only filled here; the hotkey is registered when the cell is left, in
-            // dataGridView1_CellLeave.
+            // dataGridView1_CellLeave. The empty item is skipped, as the reset to it in
+            // ShowComboboxFUIValue must leave the cell alone.
+            if (cboGlbHotkeys.Text == "")
+            {
+                return;
+            }
             dataGridView1.BeginEdit(false);
             dataGridView1.Rows[m_selectedFUI].Cells[4].Value = cboGlbHotkeys.Text;
             dataGridView1.EndEdit();
@@ -416,7 +427,7 @@ namespace WinUtility
                 // them.
                 for (i = 0; i < (dataGridView1.RowCount - 1); i++)
                 {
-                    if (dataGridView1.Rows[i].Cells[0].Value.ToString().Trim() == str1 && i != m_selectedFUI)
+                    if (Convert.ToString(dataGridView1.Rows[i].Cells[0].Value).Trim() == str1 && i != m_selectedFUI)
                     {
                         MessageBox.Show("\"" + str1 + "\" hotkey is existing, it's recommended to choose a unique one, otherwise it doesn't function as expectation.", "Smart Assistant");
                         dataGridView1.Rows[m_selectedFUI].Cells[0].Selected = true;

@@ -71,6 +71,51 @@ namespace WinUtility.Tests
         }
 
         [Fact]
+        public void EditorCancelPutsBackTheHotkeysOfTheUnchangedList()
+        {
+            TestProgram.Start(true);
+            var editor = new frmEditList(GlobalVar.list[1], 1);
+            DataGridView grid = TestProgram.Field<DataGridView>(editor, "dataGridView1");
+            grid.Rows[0].Cells[4].Value = "Ctrl,Alt,Shift-C";
+            TestProgram.Call(editor, "dataGridView1_CellLeave", grid, new DataGridViewCellEventArgs(4, 0));
+            Assert.Equal("Register OK", grid.Rows[0].Cells[5].Value);
+
+            TestProgram.Call(editor, "cmdCancel_Click", null, EventArgs.Empty);
+
+            using (Form other = new Form())
+            {
+                Assert.True(Program.RegisterGlobalHotkeyOfFUI(other, "Ctrl,Alt,Shift-C", 50));
+                Program.UnregisterHotKey(other.Handle, 50);
+                Assert.False(Program.RegisterGlobalHotkeyOfFUI(other, "Ctrl,Alt,Shift-X", 51));
+            }
+        }
+
+        [Fact]
+        public void EditorOpensSavedEntriesAndItsHotkeyBoxesFillOnlyTheirCell()
+        {
+            TestProgram.Start(true);
+            // Five fields, as cmdSave_Click stores an entry.
+            GlobalVar.list[4] = new[] { null, "Q;Quote;To be;Copy to clipboard;Ctrl,Alt,Shift-Q" };
+            var editor = new frmEditList(GlobalVar.list[4], 4);
+            DataGridView grid = TestProgram.Field<DataGridView>(editor, "dataGridView1");
+            Assert.Equal("", grid.Rows[0].Cells[6].Value);
+            grid.Rows.Add(null, "No hotkey yet");
+            Action<int> click = column => TestProgram.Call(editor, "dataGridView1_CellMouseClick", grid,
+                new DataGridViewCellMouseEventArgs(column, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+
+            click(0);
+            TestProgram.Field<ComboBox>(editor, "cboLocalHotkeys").SelectedItem = 'R';
+            Assert.Equal("R", grid.Rows[0].Cells[0].Value);
+
+            // A global hotkey picked before stays when the box is shown again.
+            click(4);
+            Assert.Equal("Ctrl,Alt,Shift-Q", grid.Rows[0].Cells[4].Value);
+            TestProgram.Field<ComboBox>(editor, "cboGlbHotkeys").SelectedIndex = 3;
+            click(4);
+            Assert.Equal("Ctrl,Alt,Shift-C", grid.Rows[0].Cells[4].Value);
+        }
+
+        [Fact]
         public void EditorRefusesARowWithoutDescription()
         {
             TestProgram.Start(true);
