@@ -159,6 +159,7 @@ namespace WinUtility
                         Array.Resize<string>(ref GlobalVar.list[i], j + 1);
                         GlobalVar.list[i][j] = (FUI.GetValue("LocalHotkey").ToString() + ";" + FUI.GetValue("Description").ToString() + ";" + FUI.GetValue("Value").ToString() + ";" +
                                                             FUI.GetValue("Action").ToString() + ";" + FUI.GetValue("GlobalHotkey").ToString());
+                        FUI.Close();
                         numberOfFUIs++;
                     }
                 }
@@ -166,6 +167,7 @@ namespace WinUtility
                 {
                     numberOfEmptyLists++;
                 }
+                rk.Close();
             }
             return numberOfFUIs;
         }
@@ -305,7 +307,7 @@ namespace WinUtility
                 Log(e.Message + " at: " + e.Source);
             }
 
-            registryKeyApp.CreateSubKey("List" + p_ListId);
+            registryKeyApp.CreateSubKey("List" + p_ListId).Close();
             for (int j = 1; j < GlobalVar.list[p_ListId].Length; j++)
             {
                 SetFUIAttributes(GlobalVar.list[p_ListId][j], j, "List" + p_ListId);
