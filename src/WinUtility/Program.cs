@@ -12,7 +12,7 @@ namespace WinUtility
     {
         /// <summary>
         /// Registry path under HKCU; the read loop builds "List&lt;n&gt;\FUI&lt;m&gt;" paths from
-        /// it, so it must stay in step with the "SmartAssistant" subkey name used in Main.
+        /// it, so it must stay in step with GlobalVar.APP_NAME_NO_SPACE, the subkey LoadLists opens.
         /// </summary>
         private const string REG_KEY_APP = @"SOFTWARE\SmartAssistant";
 
@@ -85,12 +85,12 @@ namespace WinUtility
             
             if (result)
             {
-                MessageBox.Show("Hotkey to activate the app is Ctrl + Spacebar", "Smart Assistant");
+                MessageBox.Show("Hotkey to activate the app is Ctrl + Spacebar", GlobalVar.APP_NAME);
                 Log("Register global hotkey for the app OK");
             }
             else
             {
-                MessageBox.Show("register Hotkey Ctrl + Spacebar not ok", "Smart Assistant");
+                MessageBox.Show("register Hotkey Ctrl + Spacebar not ok", GlobalVar.APP_NAME);
                 Log("Register global hotkey for the app NOT OK");
             }
 
@@ -112,12 +112,12 @@ namespace WinUtility
             Log("Before checking registry");
             // The read path assumes List1 to List5 all exist under this key; if only the app key
             // exists, RetriveListsFromRegistry fails on a missing list.
-            if(registryKeyApp.OpenSubKey("SmartAssistant", true) == null)
+            if(registryKeyApp.OpenSubKey(GlobalVar.APP_NAME_NO_SPACE, true) == null)
             {
                 // The lists must be in GlobalVar.list before the registry is written from them;
                 // registryKeyApp must point at the app key first, because CreateRegistryForList
                 // uses it as the parent.
-                registryKeyApp = registryKeyApp.CreateSubKey("SmartAssistant");
+                registryKeyApp = registryKeyApp.CreateSubKey(GlobalVar.APP_NAME_NO_SPACE);
                 Log("Create application registry OK");
                 CreateRegistryForLists(GlobalVar.list);
                 Log("Create registry subkeys OK");
@@ -127,7 +127,7 @@ namespace WinUtility
                 // Reads through REG_KEY_APP and not registryKeyApp, so the order against the
                 // reassignment below does not matter here.
                 int numberOfFUIs = RetriveListsFromRegistry();
-                registryKeyApp = registryKeyApp.OpenSubKey("SmartAssistant", true);
+                registryKeyApp = registryKeyApp.OpenSubKey(GlobalVar.APP_NAME_NO_SPACE, true);
                 Log("Number of FUIs: " + numberOfFUIs);
             }
         }
@@ -188,10 +188,10 @@ namespace WinUtility
 
                     // "N" marks an item with no global hotkey. Either way two fields are appended,
                     // so every entry has seven fields and index 6 holds the hotkey id or is empty.
-                    if (FUIarr[4] != "N")
+                    if (FUIarr[GlobalVar.COL_INDEX_GLB_HOTKEYS] != "N")
                     {
                         GlobalVar.hotkeyIds++;
-                        bool result = RegisterGlobalHotkeyOfFUI(p_forForm, FUIarr[4], GlobalVar.hotkeyIds);
+                        bool result = RegisterGlobalHotkeyOfFUI(p_forForm, FUIarr[GlobalVar.COL_INDEX_GLB_HOTKEYS], GlobalVar.hotkeyIds);
 
                         GlobalVar.list[i][j] += ";" + (result ? "Register OK" : "Register not OK");
                         GlobalVar.list[i][j] += ";" + GlobalVar.hotkeyIds;
@@ -267,7 +267,7 @@ namespace WinUtility
             string FUIstrProperties = GlobalVar.list[p_listID][p_FUIid];
             String[] FUIarr = FUIstrProperties.Split(';');
             // Reads field 6, the id that RegisterAllGlobalHotkeys appended.
-            result = UnregisterHotKey(p_forForm.Handle, Convert.ToInt32(FUIarr[6]));
+            result = UnregisterHotKey(p_forForm.Handle, Convert.ToInt32(FUIarr[GlobalVar.COL_INDEX_GLB_HOTKEY_ID]));
             return result;
         }
 
@@ -343,11 +343,11 @@ namespace WinUtility
 
             //* Create a FUI subkey for every FUI from the specific list *\\
             RegistryKey regKeyFUI = regKeyList.CreateSubKey("FUI" + p_FUI_Id);
-            regKeyFUI.SetValue("LocalHotkey", FUIarr[0]);
-            regKeyFUI.SetValue("Description", FUIarr[1]);
-            regKeyFUI.SetValue("Value", FUIarr[2]);
-            regKeyFUI.SetValue("Action", FUIarr[3]);
-            regKeyFUI.SetValue("GlobalHotkey", FUIarr[4]);
+            regKeyFUI.SetValue("LocalHotkey", FUIarr[GlobalVar.COL_INDEX_LOCAL_HOTKEY]);
+            regKeyFUI.SetValue("Description", FUIarr[GlobalVar.COL_INDEX_DES]);
+            regKeyFUI.SetValue("Value", FUIarr[GlobalVar.COL_INDEX_VALUE]);
+            regKeyFUI.SetValue("Action", FUIarr[GlobalVar.COL_INDEX_ACTION]);
+            regKeyFUI.SetValue("GlobalHotkey", FUIarr[GlobalVar.COL_INDEX_GLB_HOTKEYS]);
             regKeyList.Close();
             regKeyFUI.Close();
         }

@@ -90,16 +90,16 @@ namespace WinUtility
                     rowString = GlobalVar.list[listId][i].Replace("\r", "").Replace("\t","").Split(';');
                     dRow.CreateCells(dataGridView1);
 
-                    dRow.Cells[0].Value = rowString[0];
-                    dRow.Cells[1].Value = rowString[1];
-                    dRow.Cells[2].Value = rowString[2];
-                    dRow.Cells[3].Value = rowString[3];
+                    dRow.Cells[GlobalVar.COL_INDEX_LOCAL_HOTKEY].Value = rowString[GlobalVar.COL_INDEX_LOCAL_HOTKEY];
+                    dRow.Cells[GlobalVar.COL_INDEX_DES].Value = rowString[GlobalVar.COL_INDEX_DES];
+                    dRow.Cells[GlobalVar.COL_INDEX_VALUE].Value = rowString[GlobalVar.COL_INDEX_VALUE];
+                    dRow.Cells[GlobalVar.COL_INDEX_ACTION].Value = rowString[GlobalVar.COL_INDEX_ACTION];
                     // "N" is the stored marker for no global hotkey, as written by cmdSave_Click.
-                    dRow.Cells[4].Value = rowString[4].Equals("N") ? string.Empty : rowString[4];
+                    dRow.Cells[GlobalVar.COL_INDEX_GLB_HOTKEYS].Value = rowString[GlobalVar.COL_INDEX_GLB_HOTKEYS].Equals("N") ? string.Empty : rowString[GlobalVar.COL_INDEX_GLB_HOTKEYS];
                     // A saved entry holds five fields until RegisterAllGlobalHotkeys appends the
                     // registration status and id.
-                    dRow.Cells[5].Value = (rowString.Length <= 5) ? "" : rowString[5];
-                    dRow.Cells[6].Value = (rowString.Length <= 6) ? "" : rowString[6];
+                    dRow.Cells[GlobalVar.COL_INDEX_GLB_RESULT].Value = (rowString.Length <= GlobalVar.MAX_FUI_ATTRIBUTE) ? "" : rowString[GlobalVar.COL_INDEX_GLB_RESULT];
+                    dRow.Cells[GlobalVar.COL_INDEX_GLB_HOTKEY_ID].Value = (rowString.Length <= GlobalVar.COL_INDEX_GLB_HOTKEY_ID) ? "" : rowString[GlobalVar.COL_INDEX_GLB_HOTKEY_ID];
 
                     p_ListView.Rows.Add(dRow);
                 }
@@ -133,12 +133,12 @@ namespace WinUtility
                         // Only the first five columns are stored; the registration status and
                         // hotkey id exist only in the grid. Concatenating onto the new null slot
                         // starts from an empty string.
-                        for (int j = 0; j < 5; j++)
+                        for (int j = 0; j < GlobalVar.MAX_FUI_ATTRIBUTE; j++)
                         {
                             if (dataGridView1.Rows[i].Cells[j].Value == null || (dataGridView1.Rows[i].Cells[j].Value != null && dataGridView1.Rows[i].Cells[j].Value.ToString().Trim().Length == 0))
                             {
                                 // global hotkeys can be empty
-                                if (j == 4) 
+                                if (j == GlobalVar.COL_INDEX_GLB_HOTKEYS)
                                 {
                                     GlobalVar.list[m_listId][i + 1] = GlobalVar.list[m_listId][i + 1] + "N" + ";";
                                     continue;
@@ -167,7 +167,7 @@ namespace WinUtility
             {
                 // Row and column from CheckValidFUIList are 0-based, so a bad hotkey in the third
                 // row shows as (3, 1).
-                MessageBox.Show("There is something wrong at the cell (" + (iFuiResult[0] + 1) + ", " + (iFuiResult[1] + 1) + "). Either hotkey has more than one char or other column is empty, please check again.", "Smart Assistant");
+                MessageBox.Show("There is something wrong at the cell (" + (iFuiResult[0] + 1) + ", " + (iFuiResult[1] + 1) + "). Either hotkey has more than one char or other column is empty, please check again.", GlobalVar.APP_NAME);
             }
         }
 
@@ -192,22 +192,22 @@ namespace WinUtility
         {
             int iResult = NO_ATTRIBUTE_WRONG;
 
-            if (p_dataGridView.Rows[p_rowID].Cells[0].Value != null) // "if null" means there is a cell null in datagridview
+            if (p_dataGridView.Rows[p_rowID].Cells[GlobalVar.COL_INDEX_LOCAL_HOTKEY].Value != null) // "if null" means there is a cell null in datagridview
             {
                 // check hotkeys, if it is invalid
-                if (p_dataGridView.Rows[p_rowID].Cells[0].Value.ToString().Trim().Length > 1 || p_dataGridView.Rows[p_rowID].Cells[0].Value.ToString().Trim() == "")                
+                if (p_dataGridView.Rows[p_rowID].Cells[GlobalVar.COL_INDEX_LOCAL_HOTKEY].Value.ToString().Trim().Length > 1 || p_dataGridView.Rows[p_rowID].Cells[GlobalVar.COL_INDEX_LOCAL_HOTKEY].Value.ToString().Trim() == "")                
                 {
-                    iResult = 0;
+                    iResult = GlobalVar.COL_INDEX_LOCAL_HOTKEY;
                 }
             }
             else
             {
-                iResult = 0;
+                iResult = GlobalVar.COL_INDEX_LOCAL_HOTKEY;
             }
 
-            if (iResult != 0)
+            if (iResult != GlobalVar.COL_INDEX_LOCAL_HOTKEY)
             {
-                for (int i = 1; i < 4; i++)
+                for (int i = GlobalVar.COL_INDEX_DES; i < GlobalVar.COL_INDEX_GLB_HOTKEYS; i++)
                 {
                     if (p_dataGridView.Rows[p_rowID].Cells[i].Value != null)
                     {   // check description, value, action if they are empty
@@ -266,21 +266,21 @@ namespace WinUtility
             // Only one overlay box is visible at a time: the value box for column 2, the global
             // hotkey box for column 4 and the local hotkey box for column 0. Any other column
             // hides all three.
-            if (e.ColumnIndex == 2)
+            if (e.ColumnIndex == GlobalVar.COL_INDEX_VALUE)
             {
                 ShowComboboxFUIValue(cboValuePredefinedList, e.RowIndex, e.ColumnIndex);
                 cboGlbHotkeys.Visible = false;
                 cboLocalHotkeys.Visible = false;
                 return;
             }
-            if (e.ColumnIndex == 4)
+            if (e.ColumnIndex == GlobalVar.COL_INDEX_GLB_HOTKEYS)
             {
                 ShowComboboxFUIValue(cboGlbHotkeys, e.RowIndex, e.ColumnIndex);
                 cboValuePredefinedList.Visible = false;
                 cboLocalHotkeys.Visible = false;
                 return;
             }
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == GlobalVar.COL_INDEX_LOCAL_HOTKEY)
             {
                 ShowComboboxFUIValue(cboLocalHotkeys, e.RowIndex, e.ColumnIndex);
                 cboGlbHotkeys.Visible = false;
@@ -303,8 +303,8 @@ namespace WinUtility
                     ret = openFileDialog1.ShowDialog();
                     if (ret == DialogResult.OK)
                     {
-                        dataGridView1.Rows[m_selectedFUI].Cells[2].Value = openFileDialog1.FileName;
-                        dataGridView1.Rows[m_selectedFUI].Cells[3].Value = "Open file";
+                        dataGridView1.Rows[m_selectedFUI].Cells[GlobalVar.COL_INDEX_VALUE].Value = openFileDialog1.FileName;
+                        dataGridView1.Rows[m_selectedFUI].Cells[GlobalVar.COL_INDEX_ACTION].Value = GlobalVar.FUI_ACTION_OPEN_FILE;
                     }
                     break;
                 case 2:
@@ -312,8 +312,8 @@ namespace WinUtility
                     ret = folderBrowser1.ShowDialog();
                     if (ret == DialogResult.OK)
                     {
-                        dataGridView1.Rows[m_selectedFUI].Cells[2].Value = folderBrowser1.SelectedPath;
-                        dataGridView1.Rows[m_selectedFUI].Cells[3].Value = "Open folder";
+                        dataGridView1.Rows[m_selectedFUI].Cells[GlobalVar.COL_INDEX_VALUE].Value = folderBrowser1.SelectedPath;
+                        dataGridView1.Rows[m_selectedFUI].Cells[GlobalVar.COL_INDEX_ACTION].Value = GlobalVar.FUI_ACTION_OPEN_FOLDER;
                     }
                     break;
                 case 3:
@@ -322,24 +322,24 @@ namespace WinUtility
                     cboValuePredefinedList.Visible = false;
                     DataGridViewCellEventArgs de = new DataGridViewCellEventArgs(m_selectedFUI, 2);
                     dataGridView1_CellClick(dataGridView1, de);
-                    dataGridView1.Rows[m_selectedFUI].Cells[3].Value = "Copy to clipboard";
+                    dataGridView1.Rows[m_selectedFUI].Cells[GlobalVar.COL_INDEX_ACTION].Value = GlobalVar.FUI_ACTION_COPY;
                     break;
                 case 4:
                     // "Open list 2" stores "2"; cases 5 to 7 do the same for lists 3 to 5.
-                    dataGridView1.Rows[m_selectedFUI].Cells[2].Value = cboValuePredefinedList.Text.Substring(cboValuePredefinedList.Text.Length - 1,1);
-                    dataGridView1.Rows[m_selectedFUI].Cells[3].Value = "Open list";
+                    dataGridView1.Rows[m_selectedFUI].Cells[GlobalVar.COL_INDEX_VALUE].Value = cboValuePredefinedList.Text.Substring(cboValuePredefinedList.Text.Length - 1,1);
+                    dataGridView1.Rows[m_selectedFUI].Cells[GlobalVar.COL_INDEX_ACTION].Value = GlobalVar.FUI_ACTION_OPEN_LIST;
                     break;
                 case 5:
-                    dataGridView1.Rows[m_selectedFUI].Cells[2].Value = cboValuePredefinedList.Text.Substring(cboValuePredefinedList.Text.Length - 1, 1);
-                    dataGridView1.Rows[m_selectedFUI].Cells[3].Value = "Open list";
+                    dataGridView1.Rows[m_selectedFUI].Cells[GlobalVar.COL_INDEX_VALUE].Value = cboValuePredefinedList.Text.Substring(cboValuePredefinedList.Text.Length - 1, 1);
+                    dataGridView1.Rows[m_selectedFUI].Cells[GlobalVar.COL_INDEX_ACTION].Value = GlobalVar.FUI_ACTION_OPEN_LIST;
                     break;
                 case 6:
-                    dataGridView1.Rows[m_selectedFUI].Cells[2].Value = cboValuePredefinedList.Text.Substring(cboValuePredefinedList.Text.Length - 1, 1);
-                    dataGridView1.Rows[m_selectedFUI].Cells[3].Value = "Open list";
+                    dataGridView1.Rows[m_selectedFUI].Cells[GlobalVar.COL_INDEX_VALUE].Value = cboValuePredefinedList.Text.Substring(cboValuePredefinedList.Text.Length - 1, 1);
+                    dataGridView1.Rows[m_selectedFUI].Cells[GlobalVar.COL_INDEX_ACTION].Value = GlobalVar.FUI_ACTION_OPEN_LIST;
                     break;
                 case 7:
-                    dataGridView1.Rows[m_selectedFUI].Cells[2].Value = cboValuePredefinedList.Text.Substring(cboValuePredefinedList.Text.Length - 1, 1);
-                    dataGridView1.Rows[m_selectedFUI].Cells[3].Value = "Open list";
+                    dataGridView1.Rows[m_selectedFUI].Cells[GlobalVar.COL_INDEX_VALUE].Value = cboValuePredefinedList.Text.Substring(cboValuePredefinedList.Text.Length - 1, 1);
+                    dataGridView1.Rows[m_selectedFUI].Cells[GlobalVar.COL_INDEX_ACTION].Value = GlobalVar.FUI_ACTION_OPEN_LIST;
                     break;
                 default:
                     break;
@@ -394,7 +394,7 @@ namespace WinUtility
                 return;
             }
             dataGridView1.BeginEdit(false);
-            dataGridView1.Rows[m_selectedFUI].Cells[4].Value = cboGlbHotkeys.Text;
+            dataGridView1.Rows[m_selectedFUI].Cells[GlobalVar.COL_INDEX_GLB_HOTKEYS].Value = cboGlbHotkeys.Text;
             dataGridView1.EndEdit();
             cboGlbHotkeys.Visible = false;
         }
@@ -418,7 +418,7 @@ namespace WinUtility
             if (cboLocalHotkeys.Text != "")
             {
                 dataGridView1.BeginEdit(false);
-                dataGridView1.Rows[m_selectedFUI].Cells[0].Value = cboLocalHotkeys.Text;
+                dataGridView1.Rows[m_selectedFUI].Cells[GlobalVar.COL_INDEX_LOCAL_HOTKEY].Value = cboLocalHotkeys.Text;
                 dataGridView1.EndEdit();
 
                 cboLocalHotkeys.Visible = false;
@@ -427,10 +427,10 @@ namespace WinUtility
                 // them.
                 for (i = 0; i < (dataGridView1.RowCount - 1); i++)
                 {
-                    if (Convert.ToString(dataGridView1.Rows[i].Cells[0].Value).Trim() == str1 && i != m_selectedFUI)
+                    if (Convert.ToString(dataGridView1.Rows[i].Cells[GlobalVar.COL_INDEX_LOCAL_HOTKEY].Value).Trim() == str1 && i != m_selectedFUI)
                     {
-                        MessageBox.Show("\"" + str1 + "\" hotkey is existing, it's recommended to choose a unique one, otherwise it doesn't function as expectation.", "Smart Assistant");
-                        dataGridView1.Rows[m_selectedFUI].Cells[0].Selected = true;
+                        MessageBox.Show("\"" + str1 + "\" hotkey is existing, it's recommended to choose a unique one, otherwise it doesn't function as expectation.", GlobalVar.APP_NAME);
+                        dataGridView1.Rows[m_selectedFUI].Cells[GlobalVar.COL_INDEX_LOCAL_HOTKEY].Selected = true;
                         break;
                     }
                 }
@@ -449,16 +449,16 @@ namespace WinUtility
         private void dataGridView1_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
             string lastHotkeyId;
-            lastHotkeyId = dataGridView1.Rows[e.RowIndex].Cells[6].Value != null ? dataGridView1.Rows[e.RowIndex].Cells[6].Value.ToString() : string.Empty;
+            lastHotkeyId = dataGridView1.Rows[e.RowIndex].Cells[GlobalVar.COL_INDEX_GLB_HOTKEY_ID].Value != null ? dataGridView1.Rows[e.RowIndex].Cells[GlobalVar.COL_INDEX_GLB_HOTKEY_ID].Value.ToString() : string.Empty;
 
-            if (e.ColumnIndex == 4) // global hotkeys
+            if (e.ColumnIndex == GlobalVar.COL_INDEX_GLB_HOTKEYS) // global hotkeys
             {                
                 if (lastHotkeyId != string.Empty) // remove the last
                 {
                     Program.UnregisterHotKey(Program.m_mainForm.Handle, Convert.ToInt32(lastHotkeyId));                    
                 }
 
-                if (dataGridView1.Rows[e.RowIndex].Cells[4].Value != null && dataGridView1.Rows[e.RowIndex].Cells[4].Value.ToString().Length > 0)
+                if (dataGridView1.Rows[e.RowIndex].Cells[GlobalVar.COL_INDEX_GLB_HOTKEYS].Value != null && dataGridView1.Rows[e.RowIndex].Cells[GlobalVar.COL_INDEX_GLB_HOTKEYS].Value.ToString().Length > 0)
                 {
                     // Ids come from a counter that only grows until cmdSave_Click resets it. A
                     // re-registered key therefore never reuses its old id in this session.
@@ -466,17 +466,17 @@ namespace WinUtility
 
                     // The hotkey is registered against the main form's window handle, so its
                     // message goes to that form.
-                    if (Program.RegisterGlobalHotkeyOfFUI(Program.m_mainForm, dataGridView1.Rows[e.RowIndex].Cells[4].Value.ToString().Trim(), GlobalVar.hotkeyIds))
+                    if (Program.RegisterGlobalHotkeyOfFUI(Program.m_mainForm, dataGridView1.Rows[e.RowIndex].Cells[GlobalVar.COL_INDEX_GLB_HOTKEYS].Value.ToString().Trim(), GlobalVar.hotkeyIds))
                     {
-                        dataGridView1.Rows[e.RowIndex].Cells[5].Value = "Register OK";
-                        dataGridView1.Rows[e.RowIndex].Cells[6].Value = GlobalVar.hotkeyIds;
+                        dataGridView1.Rows[e.RowIndex].Cells[GlobalVar.COL_INDEX_GLB_RESULT].Value = "Register OK";
+                        dataGridView1.Rows[e.RowIndex].Cells[GlobalVar.COL_INDEX_GLB_HOTKEY_ID].Value = GlobalVar.hotkeyIds;
                     }
                     else
                     {
-                        dataGridView1.Rows[e.RowIndex].Cells[5].Value = "Register not OK";
+                        dataGridView1.Rows[e.RowIndex].Cells[GlobalVar.COL_INDEX_GLB_RESULT].Value = "Register not OK";
                         // A failed registration leaves no id, so the next leave has nothing to
                         // unregister.
-                        dataGridView1.Rows[e.RowIndex].Cells[6].Value = string.Empty;
+                        dataGridView1.Rows[e.RowIndex].Cells[GlobalVar.COL_INDEX_GLB_HOTKEY_ID].Value = string.Empty;
                     }
                 }
                 else
@@ -484,7 +484,7 @@ namespace WinUtility
                     if (lastHotkeyId != string.Empty)
                     {
                         Program.UnregisterHotKey(Program.m_mainForm.Handle, Convert.ToInt32(lastHotkeyId));
-                        dataGridView1.Rows[e.RowIndex].Cells[5].Value = string.Empty;
+                        dataGridView1.Rows[e.RowIndex].Cells[GlobalVar.COL_INDEX_GLB_RESULT].Value = string.Empty;
                     }
                 }
             }
