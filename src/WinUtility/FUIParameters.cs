@@ -66,14 +66,14 @@ namespace WinUtility
 
         private void FUIParameters_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == Keys.Escape.GetHashCode())
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 m_OK = false;
                 Close();
             }
 
             // Return only collects the values and leaves the dialog open; m_OK is left unchanged.
-            if (Convert.ToInt32(e.KeyChar) == Keys.Return.GetHashCode())
+            if (e.KeyChar == (char)Keys.Return)
             {
                 AssignParameters();
             }

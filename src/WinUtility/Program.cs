@@ -81,7 +81,7 @@ namespace WinUtility
             // UnregisterAllGlobalHotkey walks from 1 upwards.
             int globalHotKeyID = 0;
 			// The Keys enum value is passed as the virtual key code.
-			bool result = RegisterHotKey(mainForm.Handle, globalHotKeyID, (int)KeyModifier.Control, Keys.Space.GetHashCode());
+			bool result = RegisterHotKey(mainForm.Handle, globalHotKeyID, (int)KeyModifier.Control, (int)Keys.Space);
             
             if (result)
             {
@@ -183,8 +183,7 @@ namespace WinUtility
                     // again after a Save appends the two fields below to the five stored ones.
                     GlobalVar.list[i][j] = string.Join(";", GlobalVar.list[i][j].Trim().Replace("\r", "").Split(';'), 0, GlobalVar.MAX_FUI_ATTRIBUTE);
 
-                    string FUIstrProperties = GlobalVar.list[i][j];
-                    String[] FUIarr = FUIstrProperties.Split(';');
+                    String[] FUIarr = GlobalVar.list[i][j].Split(';');
 
                     // "N" marks an item with no global hotkey. Either way two fields are appended,
                     // so every entry has seven fields and index 6 holds the hotkey id or is empty.
@@ -254,7 +253,7 @@ namespace WinUtility
 
                 // The key name must match a Keys member exactly, e.g. "F5"; any other text makes
                 // Enum.Parse throw.
-                key = (int)Enum.Parse(typeof(System.Windows.Forms.Keys), tmpArr[tmpArr.Length - 1]);
+                key = (int)Enum.Parse(typeof(Keys), tmpArr[tmpArr.Length - 1]);
                 result = RegisterHotKey(p_forForm.Handle, p_hotkeyId, modifierKeys, key);
             }
 
@@ -263,12 +262,9 @@ namespace WinUtility
 
         public static bool UnregisterGlobalHotkeyOfFUI(Form p_forForm, int p_listID, int p_FUIid)
         {
-            bool result;
-            string FUIstrProperties = GlobalVar.list[p_listID][p_FUIid];
-            String[] FUIarr = FUIstrProperties.Split(';');
+            String[] FUIarr = GlobalVar.list[p_listID][p_FUIid].Split(';');
             // Reads field 6, the id that RegisterAllGlobalHotkeys appended.
-            result = UnregisterHotKey(p_forForm.Handle, Convert.ToInt32(FUIarr[GlobalVar.COL_INDEX_GLB_HOTKEY_ID]));
-            return result;
+            return UnregisterHotKey(p_forForm.Handle, Convert.ToInt32(FUIarr[GlobalVar.COL_INDEX_GLB_HOTKEY_ID]));
         }
 
         /// <summary>
@@ -329,9 +325,8 @@ namespace WinUtility
         
         private static void SetFUIAttributes(string p_FUI, int p_FUI_Id, string p_List)
         {
-            string FUIstrProperties = p_FUI;
             // Needs at least five ';' fields.
-            String[] FUIarr = FUIstrProperties.Split(';');
+            String[] FUIarr = p_FUI.Split(';');
 
             RegistryKey regKeyList = registryKeyApp.OpenSubKey(p_List, true);
             

@@ -109,7 +109,7 @@ namespace WinUtility
         private void txtServer_KeyPress(object sender, KeyPressEventArgs e)
         {
             // check for <Enter>
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Return)
                 Close();
         }
 
@@ -320,8 +320,7 @@ namespace WinUtility
                     // Hides the box and puts the value cell into edit mode so the text is typed
                     // directly.
                     cboValuePredefinedList.Visible = false;
-                    DataGridViewCellEventArgs de = new DataGridViewCellEventArgs(m_selectedFUI, 2);
-                    dataGridView1_CellClick(dataGridView1, de);
+                    dataGridView1_CellClick(dataGridView1, new DataGridViewCellEventArgs(m_selectedFUI, 2));
                     dataGridView1.Rows[m_selectedFUI].Cells[GlobalVar.COL_INDEX_ACTION].Value = GlobalVar.FUI_ACTION_COPY;
                     break;
                 case 4:
@@ -422,14 +421,13 @@ namespace WinUtility
                 dataGridView1.EndEdit();
 
                 cboLocalHotkeys.Visible = false;
-                string str1 = cboLocalHotkeys.Text;                
                 // Duplicates only raise a warning; neither this check nor the save check blocks
                 // them.
                 for (i = 0; i < (dataGridView1.RowCount - 1); i++)
                 {
-                    if (Convert.ToString(dataGridView1.Rows[i].Cells[GlobalVar.COL_INDEX_LOCAL_HOTKEY].Value).Trim() == str1 && i != m_selectedFUI)
+                    if (Convert.ToString(dataGridView1.Rows[i].Cells[GlobalVar.COL_INDEX_LOCAL_HOTKEY].Value).Trim() == cboLocalHotkeys.Text && i != m_selectedFUI)
                     {
-                        MessageBox.Show("\"" + str1 + "\" hotkey is existing, it's recommended to choose a unique one, otherwise it doesn't function as expectation.", GlobalVar.APP_NAME);
+                        MessageBox.Show("\"" + cboLocalHotkeys.Text + "\" hotkey is existing, it's recommended to choose a unique one, otherwise it doesn't function as expectation.", GlobalVar.APP_NAME);
                         dataGridView1.Rows[m_selectedFUI].Cells[GlobalVar.COL_INDEX_LOCAL_HOTKEY].Selected = true;
                         break;
                     }
