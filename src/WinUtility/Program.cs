@@ -107,11 +107,11 @@ namespace WinUtility
         public static void LoadLists()
         {
             // Runs on every start so sleepTime and mainMouseButton hold their configured values;
-            // on a later start RetriveListsFromRegistry then replaces the lists with the stored ones.
+            // on a later start RetrieveListsFromRegistry then replaces the lists with the stored ones.
             GlobalVar.getSettings();
             Log("Before checking registry");
             // The read path assumes List1 to List5 all exist under this key; if only the app key
-            // exists, RetriveListsFromRegistry fails on a missing list.
+            // exists, RetrieveListsFromRegistry fails on a missing list.
             if(registryKeyApp.OpenSubKey(GlobalVar.APP_NAME_NO_SPACE, true) == null)
             {
                 // The lists must be in GlobalVar.list before the registry is written from them;
@@ -126,7 +126,7 @@ namespace WinUtility
             {
                 // Reads through REG_KEY_APP and not registryKeyApp, so the order against the
                 // reassignment below does not matter here.
-                int numberOfFUIs = RetriveListsFromRegistry();
+                int numberOfFUIs = RetrieveListsFromRegistry();
                 registryKeyApp = registryKeyApp.OpenSubKey(GlobalVar.APP_NAME_NO_SPACE, true);
                 Log("Number of FUIs: " + numberOfFUIs);
             }
@@ -137,7 +137,7 @@ namespace WinUtility
         /// unused. Each entry becomes "LocalHotkey;Description;Value;Action;GlobalHotkey". An empty
         /// list gets a one-slot array, so later loops starting at 1 skip it.
         /// </summary>
-        private static int RetriveListsFromRegistry()  //; Returns: int: number of the FUIs
+        private static int RetrieveListsFromRegistry()  //; Returns: int: number of the FUIs
         {
             int numberOfFUIs = 0;
             int numberOfEmptyLists = 1;

@@ -355,15 +355,15 @@ namespace WinUtility
             if (p_ComboBox.Items.Count > 0)
             {
                 // set individual left value            
-                int lb, lt, lb0, dh;
+                int left, top, rowTop, rowHeight;
                 // The box is placed from row 0's rectangle: the top of row 0 plus row height times
                 // row index, e.g. 23 + 22 * 3 = 89. This assumes all rows are as tall as row 0 and
                 // that row 0 is on screen.
-                lb = dataGridView1.GetCellDisplayRectangle(p_ColIndex, 0,true).Left;
+                left = dataGridView1.GetCellDisplayRectangle(p_ColIndex, 0,true).Left;
 
-                lt = dataGridView1.GetCellDisplayRectangle(p_ColIndex, 0, true).Top;
-                dh = dataGridView1.GetCellDisplayRectangle(p_ColIndex, 0, true).Height;
-                lb0 = lt + dh * p_RowIndex;
+                top = dataGridView1.GetCellDisplayRectangle(p_ColIndex, 0, true).Top;
+                rowHeight = dataGridView1.GetCellDisplayRectangle(p_ColIndex, 0, true).Height;
+                rowTop = top + rowHeight * p_RowIndex;
                 m_selectedFUI = p_RowIndex;
                 if (p_RowIndex < 0)
                 {
@@ -377,8 +377,8 @@ namespace WinUtility
                     // changes. Index 0 does nothing in the value box and is skipped by both hotkey
                     // boxes. The reset also lets the same item be chosen again later.
                     p_ComboBox.SelectedIndex = 0;
-                    p_ComboBox.Left = lb;
-                    p_ComboBox.Top = lb0;                    
+                    p_ComboBox.Left = left;
+                    p_ComboBox.Top = rowTop;                    
                 }
             }
         }
