@@ -7,7 +7,7 @@ namespace WinUtility
     {
         public int m_paraNum;
         public string[] m_para = new string[0];
-        myTextBox[] txtBox1 = new myTextBox[0];
+        myTextBox[] txtBoxes = new myTextBox[0];
         public bool m_OK = true;
 
         /// <summary>
@@ -29,26 +29,26 @@ namespace WinUtility
             int i;
             for (i = 0; i < p_paraNum; i++)
             {
-                Array.Resize(ref txtBox1, txtBox1.Length + 1);
-                txtBox1[i] = new myTextBox(this);
+                Array.Resize(ref txtBoxes, txtBoxes.Length + 1);
+                txtBoxes[i] = new myTextBox(this);
                 // Top is computed from the box's height before it is set to 100 below.
-                txtBox1[i].Top = txtBox1[i].Height * i;
-                txtBox1[i].Left = this.Left;
-                txtBox1[i].Width = 220;
-                txtBox1[i].Height = 100;
-                txtBox1[i].TabIndex = i;
-                this.Controls.Add(txtBox1[i]);
+                txtBoxes[i].Top = txtBoxes[i].Height * i;
+                txtBoxes[i].Left = this.Left;
+                txtBoxes[i].Width = 220;
+                txtBoxes[i].Height = 100;
+                txtBoxes[i].TabIndex = i;
+                this.Controls.Add(txtBoxes[i]);
             }
-            this.Height = txtBox1[p_paraNum - 1].Bottom + 30;
-            bntOK.Top = txtBox1[p_paraNum - 1].Bottom + 5;
+            this.Height = txtBoxes[p_paraNum - 1].Bottom + 30;
+            bntOK.Top = txtBoxes[p_paraNum - 1].Bottom + 5;
             bntCancel.Top = bntOK.Top;
             bntOK.TabIndex = i;
             bntCancel.TabIndex = i + 1;
-            txtBox1[0].Focus();                        
+            txtBoxes[0].Focus();                        
             // Clipboard.GetText returns an empty string when the clipboard holds no text.
             // Selecting all lets typing replace the prefill.
-            txtBox1[0].Text = Clipboard.GetText();
-            txtBox1[0].SelectAll();
+            txtBoxes[0].Text = Clipboard.GetText();
+            txtBoxes[0].SelectAll();
         }
 
         private void bntCancel_Click(object sender, EventArgs e)
@@ -88,7 +88,7 @@ namespace WinUtility
             for (int i = 0; i < m_paraNum; i++)
             {
                 Array.Resize(ref m_para, m_para.Length + 1);
-                m_para[i] = txtBox1[i].Text;
+                m_para[i] = txtBoxes[i].Text;
             }
         }
     }

@@ -87,7 +87,7 @@ namespace WinUtility.Tests
 
             Form[] asked = TestProgram.AnswerDialogs(parameters =>
             {
-                TestProgram.Field<myTextBox[]>(parameters, "txtBox1")[1].Text = "Bob";
+                TestProgram.Field<myTextBox[]>(parameters, "txtBoxes")[1].Text = "Bob";
                 TestProgram.Call(parameters, "bntOK_Click", null, EventArgs.Empty);
             }, () => Type(mainForm, 'p'));
 
