@@ -98,7 +98,7 @@ namespace WinUtility
                     dRow.Cells[GlobalVar.COL_INDEX_GLB_HOTKEYS].Value = rowString[GlobalVar.COL_INDEX_GLB_HOTKEYS].Equals("N") ? string.Empty : rowString[GlobalVar.COL_INDEX_GLB_HOTKEYS];
                     // A saved entry holds five fields until RegisterAllGlobalHotkeys appends the
                     // registration status and id.
-                    dRow.Cells[GlobalVar.COL_INDEX_GLB_RESULT].Value = (rowString.Length <= GlobalVar.MAX_FUI_ATTRIBUTE) ? "" : rowString[GlobalVar.COL_INDEX_GLB_RESULT];
+                    dRow.Cells[GlobalVar.COL_INDEX_GLB_RESULT].Value = (rowString.Length <= GlobalVar.COL_INDEX_GLB_RESULT) ? "" : rowString[GlobalVar.COL_INDEX_GLB_RESULT];
                     dRow.Cells[GlobalVar.COL_INDEX_GLB_HOTKEY_ID].Value = (rowString.Length <= GlobalVar.COL_INDEX_GLB_HOTKEY_ID) ? "" : rowString[GlobalVar.COL_INDEX_GLB_HOTKEY_ID];
 
                     p_ListView.Rows.Add(dRow);
